@@ -65,7 +65,7 @@ public class pauseScript : MonoBehaviour
 						}
 						if (GUI.Button (menuR, string.Empty, menuS)) {
 								Advertisement.Show ();
-								Application.LoadLevel ("Menu");
+								Application.LoadLevel ("Main Menu");
 						}	
 				}
 		}
