@@ -42,7 +42,7 @@ namespace UnityEngine
 		// Calls the method of that name, private or not, on each component, as Unity's SendMessage does.
 		public void SendMessage (string methodName, object value = null)
 		{
-			foreach (var c in components.ToArray ())
+			foreach (var c in components)
 				c.GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke (c, value == null ? null : new[] { value });
 		}
 	}
