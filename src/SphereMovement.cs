@@ -18,7 +18,7 @@ public class SphereMovement : MonoBehaviour
 
 		void Update ()
 		{
-				if (Input.GetKeyDown (KeyCode.Space)) {
+				if (Input.GetKeyDown (KeyCode.Space) && Time.timeScale > 0 && Mathf.Abs (mRigidBody.velocity.y) < 0.01f) {
 						mRigidBody.AddForce (Vector3.up * JumpForce, ForceMode.Impulse);
 				}
 				if (Input.GetKey (KeyCode.W)) {

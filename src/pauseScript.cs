@@ -12,6 +12,7 @@ public class pauseScript : MonoBehaviour
 		private float native_height = 800;
 		public bool adToggle;
 		public static bool check;
+		private float timeScaleBeforePause;
 
 		// Use this for initialization
 		void Start ()
@@ -45,8 +46,9 @@ public class pauseScript : MonoBehaviour
 								Debug.Log ("Add chal para check say pehlay");
 								check = true;
 								isPaused = true;
+								timeScaleBeforePause = Time.timeScale;
 				
-								// Zero time scale freezes the ball until Resume sets it back to 1.
+								// Zero time scale freezes the ball until Resume sets back the scale it had.
 								Time.timeScale = 0;
 						}
 				} else if (isPaused) {
@@ -57,7 +59,7 @@ public class pauseScript : MonoBehaviour
 				
 								isPaused = false;
 				
-								Time.timeScale = 1;
+								Time.timeScale = timeScaleBeforePause;
 				
 						}
 						if (GUI.Button (restartR, string.Empty, restartS)) {

@@ -76,6 +76,7 @@ namespace UnityEngine
 		public static float timeScale = 1, frame;
 		public static float deltaTime => frame * timeScale;
 	}
+	public static class Mathf { public static float Abs (float f) => Math.Abs (f); }
 	public static class Screen { public static int width = 1280, height = 800; }
 	public static class GUI
 	{
