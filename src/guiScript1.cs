@@ -20,7 +20,7 @@ void OnGUI(){
 		//adding for scaling
 		float rx = Screen.width / native_width;
 		float ry = Screen.height / native_height;
-		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (rx, ry, 1));
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (rx, ry, 1));
 		
 		//actual ongui
 			GUI.DrawTexture (backgrndR, backgrnd);

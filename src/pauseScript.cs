@@ -37,7 +37,7 @@ public class pauseScript : MonoBehaviour
 				GUI.depth = -1200;
 				float rx = Screen.width / native_width;
 				float ry = Screen.height / native_height;
-				GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (rx, ry, 1));
+				GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (rx, ry, 1));
 		
 				// Only one of the pause button or the pause panel is drawn in any frame.
 				if (!isPaused) {

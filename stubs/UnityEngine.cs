@@ -11,6 +11,7 @@ namespace UnityEngine
 	{
 		public float x, y, z;
 		public Vector3 (float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
+		public static Vector3 zero => new Vector3 ();
 		public static Vector3 up => new Vector3 (0, 1, 0);
 		public static Vector3 forward => new Vector3 (0, 0, 1);
 		public static Vector3 operator * (Vector3 v, float f) => new Vector3 (v.x * f, v.y * f, v.z * f);
